@@ -225,9 +225,9 @@ namespace RFID_2
                     insert.Add(name_textBox.Text);
                     insert.Add(location_textBox.Text);
                     insert.Add(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd HH:mm"));
-                    // Takes the status box text, which is blank if the picker was never changed,
-                    // while the row got the status computed above.
-                    insert.Add(status_textBox.Text);
+                    // The status computed for the row above, not the status box, which stays blank
+                    // when the picker was never changed.
+                    insert.Add(dateTimePicker1.Value.Date <= DateTime.Today ? "Expired" : "Healthy");
                     Program.insertions.Add(insert);
                     Program.number_of_insertions++;
 

@@ -162,6 +162,7 @@ namespace RFID_2
             this.Controls.Add(this.NewPrd);
             this.Name = "Scanner_Form";
             this.Text = "Scanner";
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.Scanner_Form_Closing);
             this.ResumeLayout(false);
         }
     }

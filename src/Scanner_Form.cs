@@ -7,6 +7,7 @@ using AT570UHF_NET;
 using System.Runtime.InteropServices;
 using System.Data.OleDb;
 using System.Data.SqlServerCe;
+using System.Configuration;
 
 namespace RFID_2
 {
@@ -138,7 +139,7 @@ namespace RFID_2
                  for (int i = 0; i < Program.insertions.Count; i++)
                  {
 
-                     uri = new Uri("http://192.168.2.4/check_epc.php?code="+Program.insertions[i][0]+"&epc="+Program.insertions[i][1]+"&name="+Program.insertions[i][2]+"&location="+Program.insertions[i][3]+"&exp="+Program.insertions[i][4]+"&status="+Program.insertions[i][5]+"&inserts="+Program.number_of_insertions.ToString());
+                     uri = new Uri("http://" + ConfigurationManager.AppSettings["remote_server"] + "/check_epc.php?code="+Program.insertions[i][0]+"&epc="+Program.insertions[i][1]+"&name="+Program.insertions[i][2]+"&location="+Program.insertions[i][3]+"&exp="+Program.insertions[i][4]+"&status="+Program.insertions[i][5]+"&inserts="+Program.number_of_insertions.ToString());
                      nav = new Navi();
                      nav.webBrowser1.Navigate(uri);
                  }
@@ -156,7 +157,8 @@ namespace RFID_2
 
          private void NewPrd_Click(object sender, EventArgs e)
          {
-             new_prd = new NewPrd_Form(listBox1.GetItemText(listBox1.SelectedItem));
+             // With no tag selected the EPC starts blank; Mono's GetItemText throws on null.
+             new_prd = new NewPrd_Form(listBox1.SelectedItem == null ? "" : listBox1.GetItemText(listBox1.SelectedItem));
              new_prd.Show();
 
          }
