@@ -205,14 +205,16 @@ namespace RFID_2
                     sql_command.Parameters.Add("@expiration_date", dateTimePicker1.Value.Date.ToString("yyyy-MM-dd HH:mm"));
 
                     //Evaluate state of the product
+                    string status;
                     if (dateTimePicker1.Value.Date <= DateTime.Today)
                     {
-                        sql_command.Parameters.Add("@status", "Expired");
+                        status = "Expired";
                     }
                     else
                     {
-                        sql_command.Parameters.Add("@status", "Healthy");
+                        status = "Healthy";
                     }
+                    sql_command.Parameters.Add("@status", status);
 
                     // Execute Database
                     sql_command.ExecuteNonQuery();
@@ -227,7 +229,7 @@ namespace RFID_2
                     insert.Add(dateTimePicker1.Value.Date.ToString("yyyy-MM-dd HH:mm"));
                     // The status computed for the row above, not the status box, which stays blank
                     // when the picker was never changed.
-                    insert.Add(dateTimePicker1.Value.Date <= DateTime.Today ? "Expired" : "Healthy");
+                    insert.Add(status);
                     Program.insertions.Add(insert);
                     Program.number_of_insertions++;
 

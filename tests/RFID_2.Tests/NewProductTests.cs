@@ -18,14 +18,6 @@ namespace RFID_2.Tests
             return open<NewPrd_Form>();
         }
 
-        static void fill(NewPrd_Form form, string epc_value, string code, string name, string location)
-        {
-            form.epc_textBox.Text = epc_value;
-            control<TextBox>(form, "code_textBox").Text = code;
-            control<TextBox>(form, "name_textBox").Text = name;
-            control<TextBox>(form, "location_textBox").Text = location;
-        }
-
         [Fact]
         public void submit_inserts_the_product_and_records_it_for_the_session()
         {

@@ -60,10 +60,7 @@ namespace RFID_2.Tests
         {
             click(scanner, "NewPrd");
             NewPrd_Form form = open<NewPrd_Form>();
-            form.epc_textBox.Text = epc;
-            control<TextBox>(form, "code_textBox").Text = code;
-            control<TextBox>(form, "name_textBox").Text = "Milk Powder";
-            control<TextBox>(form, "location_textBox").Text = "PBA01";
+            fill(form, epc, code, "Milk Powder", "PBA01");
             control<DateTimePicker>(form, "dateTimePicker1").Value = expiry;
             answering(() => click(form, "submit_button"));
             click(form, "back_button");

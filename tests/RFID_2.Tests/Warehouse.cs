@@ -112,6 +112,14 @@ namespace RFID_2.Tests
             control<Button>(form, button).PerformClick();
         }
 
+        public static void fill(NewPrd_Form form, string epc_value, string code, string name, string location)
+        {
+            form.epc_textBox.Text = epc_value;
+            control<TextBox>(form, "code_textBox").Text = code;
+            control<TextBox>(form, "name_textBox").Text = name;
+            control<TextBox>(form, "location_textBox").Text = location;
+        }
+
         public static T open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault();
