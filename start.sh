@@ -11,6 +11,16 @@ if [ ! -f "run/Flash Disk/product_info_db.sdf" ]; then
 fi
 export AT570UHF_TAGS="${AT570UHF_TAGS:-$PWD/run/tags.txt}"
 touch "$AT570UHF_TAGS"
+# The forms are drawn in Tahoma, which fonts-wine ships in a folder fontconfig does not look in.
+cat > run/fonts.conf <<'EOF'
+<?xml version="1.0"?>
+<!DOCTYPE fontconfig SYSTEM "fonts.dtd">
+<fontconfig>
+    <include>/etc/fonts/fonts.conf</include>
+    <dir>/usr/share/wine/fonts</dir>
+</fontconfig>
+EOF
+export FONTCONFIG_FILE="$PWD/run/fonts.conf"
 REMOTE_DB="$PWD/run/remote_db.sqlite" php -S 127.0.0.1:8080 -t stubs/remote_server > run/remote_server.log 2>&1 &
 server=$!
 trap 'kill $server' EXIT

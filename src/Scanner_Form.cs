@@ -314,12 +314,13 @@ namespace RFID_2
              else
              {
                  listBox1.Items.Remove(listBox1.SelectedItem);
+                 listBox1_SelectedIndexChanged(listBox1, EventArgs.Empty);
              }
          }
 
          private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
          {
-             // This event also fires on removals, so the empty check turns the buttons off again
+             // This also runs after a removal, so the empty check turns the buttons off again
              // once the last tag has been removed.
              if (listBox1.Items.Count == 0)
              {

@@ -63,7 +63,15 @@ namespace RFID_2.Tests
                 scanner.listBox1.SelectedIndex = 0;
                 click(scanner, "remove_button");
                 Assert.Equal(new[] { "3034257BF7194E4000001A85ABCE" }, scanner.listBox1.Items.Cast<string>());
+                scanner.listBox1.SelectedIndex = 0;
+                click(scanner, "remove_button");
+                Assert.Empty(scanner.listBox1.Items);
+                Assert.False(control<Button>(scanner, "CheckPrd").Enabled);
+                Assert.False(control<Button>(scanner, "alt_button").Enabled);
+                Assert.False(control<Button>(scanner, "remove_button").Enabled);
 
+                scan(scanner);
+                scanner.listBox1.SelectedIndex = 0;
                 click(scanner, "ClearBtn");
                 Assert.Empty(scanner.listBox1.Items);
                 Assert.False(control<Button>(scanner, "CheckPrd").Enabled);
