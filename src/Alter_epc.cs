@@ -185,9 +185,9 @@ namespace RFID_2
             // Throws if the current tag code is shorter than 16 characters.
             string new_epc_part1 = old_epc.Substring(0, 16);
             string new_epc_part2 = new_val_textBox.Text.Trim();
-            // Only the length is checked after trimming, so the characters themselves are not
-            // validated.
-            if (new_epc_part2.Length != 12)
+            // The serial is checked after trimming: 12 characters, each a hex digit as in the
+            // rest of the tag code.
+            if (new_epc_part2.Length != 12 || !Array.TrueForAll(new_epc_part2.ToCharArray(), Uri.IsHexDigit))
             {
                MessageBox.Show("Serial Number requires 12 digits.", "Error");
             }

@@ -163,6 +163,8 @@ namespace RFID_2
                 location_textBox.Text = string.Empty;
                 status_textBox.Text = string.Empty;
                 status_textBox.BackColor = System.Drawing.Color.White;
+                if (sql_reader != null) sql_reader.Close();
+                sql_command2.Dispose();
                 sql_con.Close(); sql_con2.Close();
                 // Repaints the cleared boxes before returning, since the message boxes may have
                 // blocked the UI thread.
@@ -216,8 +218,16 @@ namespace RFID_2
                     }
                     sql_command.Parameters.Add("@status", status);
 
-                    // Execute Database
-                    sql_command.ExecuteNonQuery();
+                    // Execute Database. An insert that throws still closes the connection, so
+                    // the next Submit can open it again.
+                    try
+                    {
+                        sql_command.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        sql_con.Close();
+                    }
                     MessageBox.Show("Database was successfully updated.", "New Product Added");
 
                     // Add to list that stores successful insertions
@@ -253,7 +263,7 @@ namespace RFID_2
             sql_con.Open();
 
             string countSQL = "SELECT count(*) FROM [products_table] WHERE [product_code] = @code_inDb";
-            // The using disposes this local connection even when an error leads to return false.
+            // The using disposes this local connection even when an error leads to return true.
             using (SqlCeConnection connection = sql_con)
             using (SqlCeCommand countCommand = new SqlCeCommand())
             {
@@ -279,8 +289,9 @@ namespace RFID_2
                 }
                 catch (SqlCeException db)
                 {
+                    // An unanswered check counts as existing, so Submit does not insert.
                     MessageBox.Show(db.Message);
-                    return false;
+                    return true;
                 }
             }
 

@@ -17,10 +17,10 @@ namespace RFID_2
         public ShortestPath(List<char> nodes_un)
         {
             InitializeComponent();
-            // This refers to the caller's list, not a copy. Only the sorted copy below is a new
-            // list.
+            // This refers to the caller's list, not a copy. The route below is a new list that
+            // starts at the first entry.
             List<char> To_Sort = nodes_un;
-            List<char> nodes = To_Sort.OrderBy(c => c).ToList();
+            List<char> nodes = To_Sort.Take(1).ToList();
 
             final_list = new List<string>();
             Graph graph = new Graph();
@@ -43,17 +43,19 @@ namespace RFID_2
             graph.add_vertex('J', new Dictionary<char, int> { { 'E', 2 }, { 'F', 9 }, { 'I', 4 }, { 'K', 4 }, { 'L', 5 } });
             graph.add_vertex('K', new Dictionary<char, int> { { 'F', 6 }, { 'J', 4 }, { 'L', 3 } });
             graph.add_vertex('L', new Dictionary<char, int> { { 'J', 5 }, { 'K', 3 } });
-            // Finds a route for each pair of neighbouring entries in the order given. With fewer
-            // than two entries no route is computed.
+            // Finds a route for each pair of neighbouring entries in the order given and joins
+            // them, each one after the first without its start, which ends the one before. With
+            // fewer than two entries no route is computed.
             for (int x = 1, i = 0; i < size - 1; i++, x++)
             {
                 temp_list = graph.shortest_path(nodes_un[i], nodes_un[x]);
                 paths.Add(temp_list);
+                nodes.AddRange(temp_list.Skip(1));
             }
             StringBuilder a = new StringBuilder();
 
-            // The list shown and stepped through follows the letters in alphabetical order, not
-            // the order they were passed in.
+            // The list shown and stepped through follows the route, the locations passed on the
+            // way included.
             foreach (char value in nodes)
             {
                 switch (value)
@@ -306,14 +308,14 @@ namespace RFID_2
                 {
                     path = new List<char>();
 
-                    // The start goes in first, then the chain is walked back from the finish. The
-                    // start has no entry in previous, so the walk ends without adding it twice.
-                    // Example A to G: C is reached at 5 and G at 5+2=7 through C, giving [A, G,
-                    // C].
+                    // The start goes in first, then the chain is walked back from the finish, each
+                    // vertex going in just after the start. The start has no entry in previous, so
+                    // the walk ends without adding it twice. Example A to G: C is reached at 5 and
+                    // G at 5+2=7 through C, giving [A, C, G].
                     path.Add(start);
                     while (previous.ContainsKey(smallest))
                     {
-                        path.Add(smallest);
+                        path.Insert(1, smallest);
                         smallest = previous[smallest];
                     }
 

@@ -158,6 +158,11 @@ namespace System.Data.SqlServerCe
         {
             return reader.GetDateTime(ordinal);
         }
+
+        public void Close()
+        {
+            reader.Close();
+        }
     }
 
     public class SqlCeException : DbException

@@ -29,7 +29,7 @@ namespace RFID_2.Tests
         }
 
         [Fact]
-        public void shortest_path_lists_the_added_locations_and_next_marks_them_one_by_one()
+        public void shortest_path_lists_the_route_through_the_added_locations_and_next_marks_it_one_by_one()
         {
             using (Warehouse warehouse = new Warehouse(epc, epc2))
             {
@@ -39,14 +39,18 @@ namespace RFID_2.Tests
                 Assert.True(control<Button>(scanner, "show_shortest_button").Enabled);
                 add_to_path(scanner, 1);
 
+                // PBA01 (H) to ZLPA01 (A) goes H-G-C-A, 3+2+5.
                 string nl = Environment.NewLine;
-                Assert.Equal(new[] { "ZLPA01" + nl + "PBA01" + nl }, answering(() => click(scanner, "show_shortest_button")));
+                Assert.Equal(new[] { "PBA01" + nl + "ZLPK08" + nl + "ZLPC09" + nl + "ZLPA01" + nl }, answering(() => click(scanner, "show_shortest_button")));
                 ShortestPath path = open<ShortestPath>();
                 click(path, "next_button");
-                Assert.Equal(Color.LawnGreen, control<TextBox>(path, "ZLPA01_textBox").BackColor);
-                Assert.NotEqual(Color.LawnGreen, control<TextBox>(path, "PBA01_textBox").BackColor);
-                click(path, "next_button");
                 Assert.Equal(Color.LawnGreen, control<TextBox>(path, "PBA01_textBox").BackColor);
+                Assert.NotEqual(Color.LawnGreen, control<TextBox>(path, "ZLPA01_textBox").BackColor);
+                click(path, "next_button");
+                click(path, "next_button");
+                Assert.True(control<Button>(path, "next_button").Enabled);
+                click(path, "next_button");
+                Assert.Equal(Color.LawnGreen, control<TextBox>(path, "ZLPA01_textBox").BackColor);
                 Assert.False(control<Button>(path, "next_button").Enabled);
                 click(path, "close_button");
                 Assert.Null(open<ShortestPath>());
@@ -71,7 +75,7 @@ namespace RFID_2.Tests
         }
 
         [Fact]
-        public void graph_walks_back_from_the_finish_and_gives_null_for_a_finish_that_is_not_a_vertex()
+        public void graph_gives_the_route_from_start_to_finish_and_null_for_a_finish_that_is_not_a_vertex()
         {
             Graph graph = new Graph();
             graph.add_vertex('A', new Dictionary<char, int> { { 'B', 10 }, { 'C', 5 } });
@@ -79,7 +83,7 @@ namespace RFID_2.Tests
             graph.add_vertex('C', new Dictionary<char, int> { { 'A', 5 }, { 'G', 2 } });
             graph.add_vertex('G', new Dictionary<char, int> { { 'B', 1 }, { 'C', 2 } });
 
-            Assert.Equal(new[] { 'A', 'G', 'C' }, graph.shortest_path('A', 'G'));
+            Assert.Equal(new[] { 'A', 'C', 'G' }, graph.shortest_path('A', 'G'));
             Assert.Null(graph.shortest_path('A', 'L'));
         }
     }
