@@ -58,7 +58,7 @@ namespace RFID_2
             this.next_button.Size = new System.Drawing.Size(90, 26);
             this.next_button.TabIndex = 22;
             this.next_button.Text = "Next";
-            this.next_button.Click += new System.EventHandler(this.next_button_Click_1);
+            this.next_button.Click += new System.EventHandler(this.next_button_Click);
             // 
             // ZLPA01_textBox
             // 

@@ -14,19 +14,16 @@ namespace RFID_2
         /// </summary>
         private List<string> final_list;
 
-        public ShortestPath(List<char> nodes_un)
+        public ShortestPath(List<char> selected_nodes)
         {
             InitializeComponent();
-            // This refers to the caller's list, not a copy. The route below is a new list that
+            // selected_nodes is the caller's list, not a copy. The route below is a new list that
             // starts at the first entry.
-            List<char> To_Sort = nodes_un;
-            List<char> nodes = To_Sort.Take(1).ToList();
+            List<char> nodes = selected_nodes.Take(1).ToList();
 
             final_list = new List<string>();
             Graph graph = new Graph();
             List<char> temp_list = new List<char>();
-            List<List<char>> paths = new List<List<char>>();
-            int size = nodes_un.Count;
             
             
             // Every edge is listed from both ends with the same weight, so routes work in either
@@ -46,13 +43,12 @@ namespace RFID_2
             // Finds a route for each pair of neighbouring entries in the order given and joins
             // them, each one after the first without its start, which ends the one before. With
             // fewer than two entries no route is computed.
-            for (int x = 1, i = 0; i < size - 1; i++, x++)
+            for (int i = 0; i < selected_nodes.Count - 1; i++)
             {
-                temp_list = graph.shortest_path(nodes_un[i], nodes_un[x]);
-                paths.Add(temp_list);
+                temp_list = graph.shortest_path(selected_nodes[i], selected_nodes[i + 1]);
                 nodes.AddRange(temp_list.Skip(1));
             }
-            StringBuilder a = new StringBuilder();
+            StringBuilder route_text = new StringBuilder();
 
             // The list shown and stepped through follows the route, the locations passed on the
             // way included.
@@ -107,14 +103,14 @@ namespace RFID_2
                 }
             }
 
-            foreach (string b in final_list)
+            foreach (string location in final_list)
             {
-                a.AppendLine(b.ToString());
+                route_text.AppendLine(location);
             }
-            MessageBox.Show(a.ToString(),"Shortest Path");
+            MessageBox.Show(route_text.ToString(),"Shortest Path");
         }
 
-        private void next_button_Click_1(object sender, EventArgs e)
+        private void next_button_Click(object sender, EventArgs e)
         {
             // Each press marks the first remaining location green and removes it. Every branch
             // breaks at index 0, so only one entry goes per click.
