@@ -26,7 +26,7 @@ namespace RFID_2
 
         List<TextBox> textBoxes = null;
         List<string> insert = new List<string>();
-        private string str1;
+        private string select_query;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.MainMenu mainMenu1;
@@ -124,11 +124,10 @@ namespace RFID_2
             {
                 sql_con2.Open();
 
-                string temp = code_textBox.Text;
-                str1 = "SELECT * FROM [products_table] WHERE product_code=@product_code;";
+                select_query = "SELECT * FROM [products_table] WHERE product_code=@product_code;";
 
-                sql_command2 = new SqlCeCommand(str1, sql_con2);
-                sql_command2.Parameters.AddWithValue("@product_code", temp);
+                sql_command2 = new SqlCeCommand(select_query, sql_con2);
+                sql_command2.Parameters.AddWithValue("@product_code", code_textBox.Text);
                 try
                 {
                     // Each matching row is shown in its own message box; GetString throws on a
@@ -275,8 +274,8 @@ namespace RFID_2
                 countCommand.Parameters.AddWithValue("@code_inDb", code_textBox.Text);
                 try
                 {
-                    int Count = Convert.ToInt32(countCommand.ExecuteScalar());
-                    if (Count != 0)
+                    int count = Convert.ToInt32(countCommand.ExecuteScalar());
+                    if (count != 0)
                     {
                         sql_con.Close();
                         return true;
@@ -287,10 +286,10 @@ namespace RFID_2
                         return false;
                     }
                 }
-                catch (SqlCeException db)
+                catch (SqlCeException ex)
                 {
                     // An unanswered check counts as existing, so Submit does not insert.
-                    MessageBox.Show(db.Message);
+                    MessageBox.Show(ex.Message);
                     return true;
                 }
             }

@@ -18,7 +18,7 @@ namespace RFID_2
         /// </summary>
         private SqlCeCommand sql_command;
         private SqlCeDataReader sql_reader;
-        private String str;
+        private String select_query;
       
         public static AT570UHF_NET.AT570UHF_NET RFID;
         NewPrd_Form new_prd;
@@ -192,11 +192,11 @@ namespace RFID_2
                      add_to_path_button.Enabled = true;
                      res = new Results_Form();
 
-                     string pcode = listBox1.GetItemText(listBox1.SelectedItem);
-                     str = @"SELECT [product_code],[product_name],[storage_location],[expiration_date],[status] FROM [products_table] WHERE [epc]=@epc;";
+                     string epc = listBox1.GetItemText(listBox1.SelectedItem);
+                     select_query = @"SELECT [product_code],[product_name],[storage_location],[expiration_date],[status] FROM [products_table] WHERE [epc]=@epc;";
 
-                     sql_command = new SqlCeCommand(str, sql_con);
-                     sql_command.Parameters.AddWithValue("@epc", pcode);
+                     sql_command = new SqlCeCommand(select_query, sql_con);
+                     sql_command.Parameters.AddWithValue("@epc", epc);
                      try
                      {
 
