@@ -51,7 +51,7 @@ namespace RFID_2
         public static void PlaySuccess()
         {
             // Asynchronous, so the call returns without waiting for the sound to finish.
-            PlaySound(@"\Windows\Success.wav", IntPtr.Zero, (int)PlaySoundFlags.SND_ASYNC | (int)PlaySoundFlags.SND_FILENAME);
+            PlaySound(@"\Windows\Success.wav", IntPtr.Zero, (int)(PlaySoundFlags.SND_ASYNC | PlaySoundFlags.SND_FILENAME));
         }
 
         private void InitializeComponent()
